@@ -72,6 +72,24 @@ namespace FENLETIX.Tests
         }
 
         [Fact]
+        public void PlaysTheSoundWhileDrawing()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "fenletix " + Guid.NewGuid());
+            Directory.CreateDirectory(folder);
+            string frames = Path.Combine(folder, "frames.txt");
+            string sound = Path.Combine(folder, "a sound.wav");
+            File.WriteAllText(frames, Frames(new int[24, 60]));
+            File.WriteAllText(sound, "RIFF");
+
+            var (code, output, err) = Run(frames, sound);
+
+            Directory.Delete(folder, true);
+            Assert.Equal(0, code);
+            Assert.Equal(string.Concat(Enumerable.Repeat(new string(' ', 60) + "\n", 24)), output);
+            Assert.Equal("winmm stand-in: playing " + sound + "\n", err);
+        }
+
+        [Fact]
         public void MistakesExitOneWithoutDrawing()
         {
             string missing = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
